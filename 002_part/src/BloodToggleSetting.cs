@@ -1,0 +1,38 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class BloodToggleSetting : MonoBehaviour
+{
+    private int showBlood;
+    private bool atStart;
+    
+    public GameObject checkboxObject;
+    
+    public BloodToggleSetting() => atStart = true;
+    
+    public void Start()
+    {
+    }
+
+    /// <summary>
+    /// Called on toggle change; the first call loads the saved setting into the checkbox.
+    /// </summary>
+    public void ToggleBlood(bool isChecked)
+    {
+        if (atStart)
+        {
+            showBlood = PlayerPrefs.GetInt("showBlood");
+            if (showBlood == 1) ((UIToggle) checkboxObject.GetComponent(typeof(UIToggle))).isChecked = true;
+            else ((UIToggle) checkboxObject.GetComponent(typeof(UIToggle))).isChecked = false;
+            atStart = false;
+        }
+        // Stores 1 or 0; on load, any value other than 1 counts as unchecked.
+        if (isChecked) PlayerPrefs.SetInt("showBlood", 1);
+        else PlayerPrefs.SetInt("showBlood", 0);
+    }
+    
+    public void Main()
+    {
+    }
+}
