@@ -41,8 +41,9 @@ public static class Levels
         Prefabs("birdBlue", "birdGrey", "birdYellow");
         Wire(menu.AddComponent<MenuBirdGenerator>());
         var options = Make("Options", ui);
-        options.AddComponent<BloodToggleSetting>().checkboxObject = Make("Checkbox", options);
-        GameObject.Find("Checkbox").AddComponent<UIToggle>();
+        var checkbox = Make("Checkbox", options);
+        checkbox.AddComponent<UIToggle>();
+        options.AddComponent<BloodToggleSetting>().checkboxObject = checkbox;
         Make("Ray").AddComponent<RotateRay>();
         Make("Rifle").AddComponent<RotateRifle>();
         var viewport = Make("ViewportCamera");
