@@ -42,7 +42,9 @@ public static class Levels
         Wire(menu.AddComponent<MenuBirdGenerator>());
         var options = Make("Options", ui);
         var checkbox = Make("Checkbox", options);
-        checkbox.AddComponent<UIToggle>();
+        var toggle = checkbox.AddComponent<UIToggle>();
+        toggle.eventReceiver = options;
+        toggle.functionName = "ToggleBlood";
         options.AddComponent<BloodToggleSetting>().checkboxObject = checkbox;
         Make("Ray").AddComponent<RotateRay>();
         Make("Rifle").AddComponent<RotateRifle>();

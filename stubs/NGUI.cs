@@ -9,4 +9,13 @@ public class UILabel : UnityEngine.MonoBehaviour
 public class UIToggle : UnityEngine.MonoBehaviour
 {
     public bool isChecked;
+
+    /// <summary>
+    /// The object and method that a change is sent to, with the new state; at Start the checkbox
+    /// sends its starting state.
+    /// </summary>
+    public UnityEngine.GameObject eventReceiver;
+    public string functionName;
+
+    void Start() => eventReceiver.SendMessage(functionName, isChecked);
 }
