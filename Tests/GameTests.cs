@@ -114,13 +114,14 @@ public class GameTests
     }
 
     [Fact]
-    public void BloodToggleLoadsTheSavedValueFirstAndSavesEveryToggle()
+    public void BloodToggleLoadsTheSavedValueAtStartAndSavesEveryToggle()
     {
         PlayerPrefs.SetInt("showBlood", 1);
         Wait(4);
         var checkbox = Find("Checkbox").GetComponent<UIToggle>();
-        Click("Options", "ToggleBlood", false);
         Assert.True(checkbox.isChecked);
+        Assert.Equal(1, PlayerPrefs.GetInt("showBlood"));
+        Click("Options", "ToggleBlood", false);
         Assert.Equal(0, PlayerPrefs.GetInt("showBlood"));
         Click("Options", "ToggleBlood", true);
         Assert.True(checkbox.isChecked);

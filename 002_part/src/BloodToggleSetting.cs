@@ -16,7 +16,7 @@ public class BloodToggleSetting : MonoBehaviour
     }
 
     /// <summary>
-    /// Called on toggle change; the first call loads the saved setting into the checkbox.
+    /// Called on toggle change; the first call, at start, only loads the saved setting into the checkbox.
     /// </summary>
     public void ToggleBlood(bool isChecked)
     {
@@ -26,6 +26,7 @@ public class BloodToggleSetting : MonoBehaviour
             if (showBlood == 1) ((UIToggle) checkboxObject.GetComponent(typeof(UIToggle))).isChecked = true;
             else ((UIToggle) checkboxObject.GetComponent(typeof(UIToggle))).isChecked = false;
             atStart = false;
+            return;
         }
         // Stores 1 or 0; on load, any value other than 1 counts as unchecked.
         if (isChecked) PlayerPrefs.SetInt("showBlood", 1);
