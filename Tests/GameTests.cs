@@ -342,6 +342,8 @@ public class GameTests
         Assert.Equal("0%", Text("numAccurDisplay"));
         Assert.Equal("( 0 + 0 + 50 )", Text("numFormuDisplay"));
         Assert.Equal("50", Text("numScoreDisplay"));
+        Wait(1);
+        Assert.Single(Find("ScriptsHolder").GetComponent<AudioSource>().oneShots, clip => clip.name == "windowPopSFX");
     }
 
     [Fact]

@@ -237,9 +237,12 @@ namespace UnityEngine
 
         public void Pause() => isPlaying = false;
 
-        public void PlayOneShot(AudioClip clip, float volumeScale)
-        {
-        }
+        /// <summary>
+        /// The clips that PlayOneShot was given, in order, in place of playing them.
+        /// </summary>
+        public readonly List<AudioClip> oneShots = new List<AudioClip>();
+
+        public void PlayOneShot(AudioClip clip, float volumeScale) => oneShots.Add(clip);
     }
 
     public sealed class AudioClip : Object

@@ -46,7 +46,7 @@ public class WaveSystem : MonoBehaviour {
 	/// </summary>
 	public static int WaveAt = 1;
 	/// <summary>
-	/// Static flag that gates both the wave-cleared check and the escape game-over check. It is
+	/// Static flag that gates both the wave-cleared check and the game-over check. It is
 	/// false during countdowns and result windows.
 	/// </summary>
 	public static bool waveOngoing = false;
@@ -125,7 +125,7 @@ public class WaveSystem : MonoBehaviour {
 	void Update(){
 	
 		EscapeBulbs();
-		// A new check starts every frame. WaveOverCheck clears waveOngoing before its first wait,
+		// A new check starts every frame. Each check clears waveOngoing before its first wait,
 		// which keeps the copies started in later frames from passing the test again.
 		StartCoroutine(WaveOverCheck());
 		StartCoroutine(GameOverCheck());
@@ -424,7 +424,8 @@ public class WaveSystem : MonoBehaviour {
 		bool b = true;
 		
 		bool bossDead = GameObject.Find("ScriptsHolder").GetComponent<DataHolder>().bossDead;
-		if((waveOngoing && birdsEscaped >= 10) || bossDead == b){
+		if(waveOngoing && (birdsEscaped >= 10 || bossDead == b)){
+			waveOngoing = false;
 			yield return new WaitForSeconds(1f);
 			NoBulletGameOver();
 		}
