@@ -232,14 +232,27 @@ public class GameTests
     [Fact]
     public void BonusBulletVideoGivesTenBulletsClosesTheWindowAndLetsTimeRun()
     {
-        PlayToFirstWave();
+        Play();
+        Wait(2);
+        WaveSystem.WaveAt = 4;
+        Wait(6.6f);
         Shoot(20);
+        // The last shot kills the wave's last bird: the video comes before the cleared window.
+        Data.birdsKilledInWave = 8;
+        Engine.Step(1f / 30);
         Click("_Adcolony", "PlayV4VC_01");
         Wait(1.2f);
         Assert.Contains("AdColony video YOUR_VIDEO_ZONE_ID_02", Lines());
         Assert.Equal("10", Text("bulletLeftDisplay"));
         Assert.Null(Find("WindowNoBullets"));
         Assert.Equal(1, Time.timeScale);
+        Assert.Equal("WAVE 4 CLEARED!", Text("waveTextTitle"));
+        Assert.Equal("12 BULLETS ADDED.", Text("waveBulletAdded"));
+        Wait(1.5f);
+        Assert.Equal("22", Text("bulletLeftDisplay"));
+        Click("ScriptsHolder", "OnClick");
+        Wait(1.1f);
+        Assert.Equal("WAVE 5", Text("WaveTitle"));
     }
 
     [Fact]

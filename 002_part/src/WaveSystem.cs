@@ -75,7 +75,8 @@ public class WaveSystem : MonoBehaviour {
 	public GameObject bulletLeftDisplay;
 	/// <summary>
 	/// Bullets given by the next BulletsAddAni run. InitialCountdown sets it per wave, so the
-	/// wave-cleared window shows the amount for the wave just played. An advert sets it to 10.
+	/// wave-cleared window shows the amount for the wave just played. An advert gives 10 through it
+	/// and then puts the wave's amount back.
 	/// </summary>
 	public int bulletsAdded;
 	public int shotsFired;
@@ -258,16 +259,19 @@ public class WaveSystem : MonoBehaviour {
 		bool b = true;
 
 		if(adcolonyHolder.GetComponent<AdcolonyInterstitial>().adWatched == b){
+			// BulletsAddAni reads bulletsAdded as it starts, so the wave's amount goes back at once.
+			int waveBullets = bulletsAdded;
 			bulletsAdded = 10;
 			StartCoroutine(BulletsAddAni());
+			bulletsAdded = waveBullets;
 			adcolonyHolder.GetComponent<AdcolonyInterstitial>().adWatched = false;
 			WindowNoBullets.SetActive(false);
-			// If no wave was running, the next wave is started as if Continue had been pressed.
-			if(!waveOngoing)StartCoroutine(ContinueWavePressed());
+			// If the wave-cleared window is open, the next wave is started as if Continue had been
+			// pressed.
+			if(WindowWaveOver.activeSelf){StartCoroutine(ContinueWavePressed()); waveOngoing = true;}
 			// Sets time back to normal after the pause from BulletsCal. Otherwise every
 			// WaitForSeconds in this class would stay frozen.
 			Time.timeScale = 1;
-			waveOngoing = true;
 			bulletsWindowOnce = true;
 		}
 	}
