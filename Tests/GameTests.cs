@@ -360,6 +360,21 @@ public class GameTests
     }
 
     [Fact]
+    public void BossEscapeClearsTheLastWaveAndContinueEndsTheGame()
+    {
+        Play();
+        Wait(2);
+        WaveSystem.WaveAt = 15;
+        Wait(6.6f);
+        Data.birdsEscapedInWave = 1;
+        Wait(1.1f);
+        Assert.Equal("WAVE 15 CLEARED!", Text("waveTextTitle"));
+        Click("ScriptsHolder", "OnClick");
+        Assert.Null(Find("WindowWaveOver"));
+        Assert.Equal("NO", Text("numKillsBossDisplay"));
+    }
+
+    [Fact]
     public void BragIndicatorsShowForFiveSeconds()
     {
         Play();

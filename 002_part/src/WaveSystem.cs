@@ -382,12 +382,13 @@ public class WaveSystem : MonoBehaviour {
 	
 	/// <summary>
 	/// Used by the wave-cleared window. It advances WaveAt before the countdown, so the countdown
-	/// shows and starts the next wave.
+	/// shows and starts the next wave. Wave 15 is the last, so continuing from it ends the game.
 	/// </summary>
 	public IEnumerator ContinueWavePressed () {
 		Time.timeScale = 1;
 		
 			WindowWaveOver.SetActive(false);
+			if(WaveAt == 15){NoBulletGameOver(); yield break;}
 			WaveAt++;
 			yield return new WaitForSeconds (1f);
 			StartCoroutine(InitialCountdown());
