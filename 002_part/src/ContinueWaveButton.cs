@@ -14,8 +14,7 @@ public class ContinueWaveButton : MonoBehaviour
         if (Input.GetKeyDown(KeyCode.G))
         {
             ((WaveSystem)gameObject.GetComponent(typeof(WaveSystem))).NoBulletGameOver();
-            // GameObject.Find only finds active objects, so the window must still be shown here.
-            GameObject.Find("WindowNoBullets").SetActive(false);
+            ((WaveSystem)gameObject.GetComponent(typeof(WaveSystem))).WindowNoBullets.SetActive(false);
         }
     }
     

@@ -348,8 +348,7 @@ public class WaveSystem : MonoBehaviour {
 	public IEnumerator EscapeBulbBlinks(GameObject bulbLight){
 		
 		audio.clip = birdEscapeSFX;
-		// The pitch stays on the AudioSource, so later sounds from this source also play at this
-		// pitch.
+		// The pitch stays on the AudioSource until the blinks end, when it is set back.
 		audio.pitch = 0.667f;
 		audio.PlayOneShot(birdEscapeSFX,0.75f);
 		
@@ -361,6 +360,7 @@ public class WaveSystem : MonoBehaviour {
 			yield return new WaitForSeconds (0.075f);
 		
 		}
+		audio.pitch = 1;
 	}
 	
 	/// <summary>
