@@ -52,6 +52,17 @@ public class GameTests
     }
 
     /// <summary>
+    /// Starts the game at a later wave: WaveAt is set while the start message is up.
+    /// </summary>
+    static void PlayToWave(int wave)
+    {
+        Play();
+        Wait(2);
+        WaveSystem.WaveAt = wave;
+        Wait(6.6f);
+    }
+
+    /// <summary>
     /// Shots as the gun counts them, one a frame.
     /// </summary>
     static void Shoot(int shots)
@@ -232,10 +243,7 @@ public class GameTests
     [Fact]
     public void BonusBulletVideoGivesTenBulletsClosesTheWindowAndLetsTimeRun()
     {
-        Play();
-        Wait(2);
-        WaveSystem.WaveAt = 4;
-        Wait(6.6f);
+        PlayToWave(4);
         Shoot(20);
         // The last shot kills the wave's last bird: the video comes before the cleared window.
         Data.birdsKilledInWave = 8;
@@ -339,10 +347,7 @@ public class GameTests
     [Fact]
     public void BossWaveShowsTheBossAndItsDeathEndsTheGameWithFiftyMorePoints()
     {
-        Play();
-        Wait(2);
-        WaveSystem.WaveAt = 15;
-        Wait(6.6f);
+        PlayToWave(15);
         Assert.Equal("FlightBOSS", Find("birdBoss").GetComponent<Animator>().stateName);
         Assert.NotNull(Find("BossBar"));
         Data.bossDying = true;
@@ -362,10 +367,7 @@ public class GameTests
     [Fact]
     public void BossEscapeClearsTheLastWaveAndContinueEndsTheGame()
     {
-        Play();
-        Wait(2);
-        WaveSystem.WaveAt = 15;
-        Wait(6.6f);
+        PlayToWave(15);
         Data.birdsEscapedInWave = 1;
         Wait(1.1f);
         Assert.Equal("WAVE 15 CLEARED!", Text("waveTextTitle"));
