@@ -62,9 +62,7 @@ namespace UnityEngine
             return component;
         }
 
-        public T GetComponent<T>() where T : Component => (T) GetComponent(typeof(T));
-
-        public Component GetComponent(Type type) => components.Find(type.IsInstanceOfType);
+        public T GetComponent<T>() where T : Component => (T) components.Find(c => c is T);
 
         public Component GetComponent(string type) => components.Find(c => c.GetType().Name == type);
 
@@ -137,8 +135,6 @@ namespace UnityEngine
         public Animation animation => GetComponent<Animation>();
 
         public T GetComponent<T>() where T : Component => gameObject.GetComponent<T>();
-
-        public Component GetComponent(Type type) => gameObject.GetComponent(type);
 
         internal virtual Component CopyTo(GameObject owner)
         {

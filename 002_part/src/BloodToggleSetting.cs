@@ -23,8 +23,8 @@ public class BloodToggleSetting : MonoBehaviour
         if (atStart)
         {
             showBlood = PlayerPrefs.GetInt("showBlood");
-            if (showBlood == 1) ((UIToggle) checkboxObject.GetComponent(typeof(UIToggle))).isChecked = true;
-            else ((UIToggle) checkboxObject.GetComponent(typeof(UIToggle))).isChecked = false;
+            if (showBlood == 1) checkboxObject.GetComponent<UIToggle>().isChecked = true;
+            else checkboxObject.GetComponent<UIToggle>().isChecked = false;
             atStart = false;
             return;
         }

@@ -10,22 +10,22 @@ public class ContinueWaveButton : MonoBehaviour
     public void Update()
     {
         if (Input.GetKeyDown(KeyCode.C)) 
-            StartCoroutine(((WaveSystem)gameObject.GetComponent(typeof(WaveSystem))).ContinueWavePressed());
+            StartCoroutine(gameObject.GetComponent<WaveSystem>().ContinueWavePressed());
         if (Input.GetKeyDown(KeyCode.G))
         {
-            ((WaveSystem)gameObject.GetComponent(typeof(WaveSystem))).NoBulletGameOver();
-            ((WaveSystem)gameObject.GetComponent(typeof(WaveSystem))).WindowNoBullets.SetActive(false);
+            gameObject.GetComponent<WaveSystem>().NoBulletGameOver();
+            gameObject.GetComponent<WaveSystem>().WindowNoBullets.SetActive(false);
         }
     }
     
     /// <summary>
     /// ContinueWavePressed is a coroutine, so it is started on this object.
     /// </summary>
-    public void OnClick() => StartCoroutine(((WaveSystem)gameObject.GetComponent(typeof(WaveSystem))).ContinueWavePressed());
+    public void OnClick() => StartCoroutine(gameObject.GetComponent<WaveSystem>().ContinueWavePressed());
     
     public void OnClickGameOver()
     {
-        ((WaveSystem)gameObject.GetComponent(typeof(WaveSystem))).NoBulletGameOver();
+        gameObject.GetComponent<WaveSystem>().NoBulletGameOver();
         GameObject.Find("WindowNoBullets").SetActive(false);
     }
     

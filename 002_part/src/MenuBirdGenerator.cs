@@ -41,17 +41,17 @@ public class MenuBirdGenerator : MonoBehaviour
             else birdClone = (GameObject) Object.Instantiate(birdYellow, new Vector3(0f, 0f, 0f), Quaternion.identity);
             // y is 1 to 9, which picks one of nine flight clips.
             var y = Mathf.FloorToInt((float) UnityEngine.Random.Range(1, 10));
-            if (y == 1) ((Animator) birdClone.GetComponent(typeof(Animator))).Play("MenuFlight01");
-            else if (y == 2) ((Animator) birdClone.GetComponent(typeof(Animator))).Play("MenuFlight02");
-            else if (y == 3) ((Animator) birdClone.GetComponent(typeof(Animator))).Play("MenuFlight03");
-            else if (y == 4) ((Animator) birdClone.GetComponent(typeof(Animator))).Play("MenuFlight04");
-            else if (y == 5) ((Animator) birdClone.GetComponent(typeof(Animator))).Play("MenuFlight05");
-            else if (y == 6) ((Animator) birdClone.GetComponent(typeof(Animator))).Play("MenuFlight06");
-            else if (y == 7) ((Animator) birdClone.GetComponent(typeof(Animator))).Play("MenuFlight07");
-            else if (y == 8) ((Animator) birdClone.GetComponent(typeof(Animator))).Play("MenuFlight08");
-            else if (y == 9) ((Animator) birdClone.GetComponent(typeof(Animator))).Play("MenuFlight09");
-            else ((Animator) birdClone.GetComponent(typeof(Animator))).Play("MenuFlight09");
-            ((Animator) birdClone.GetComponent(typeof(Animator))).speed = 1.1f;
+            if (y == 1) birdClone.GetComponent<Animator>().Play("MenuFlight01");
+            else if (y == 2) birdClone.GetComponent<Animator>().Play("MenuFlight02");
+            else if (y == 3) birdClone.GetComponent<Animator>().Play("MenuFlight03");
+            else if (y == 4) birdClone.GetComponent<Animator>().Play("MenuFlight04");
+            else if (y == 5) birdClone.GetComponent<Animator>().Play("MenuFlight05");
+            else if (y == 6) birdClone.GetComponent<Animator>().Play("MenuFlight06");
+            else if (y == 7) birdClone.GetComponent<Animator>().Play("MenuFlight07");
+            else if (y == 8) birdClone.GetComponent<Animator>().Play("MenuFlight08");
+            else if (y == 9) birdClone.GetComponent<Animator>().Play("MenuFlight09");
+            else birdClone.GetComponent<Animator>().Play("MenuFlight09");
+            birdClone.GetComponent<Animator>().speed = 1.1f;
             // The Model child needs a legacy Animation with a Flap clip, or this throws.
             birdClone.transform.Find("Model").animation["Flap"].speed = 4f;
             // Birds are named bird1, bird2 and so on.

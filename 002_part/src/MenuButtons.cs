@@ -19,7 +19,7 @@ public class MenuButtons : MonoBehaviour
     {
         // GetInt returns 0 when no high score has been saved yet.
         highScore = PlayerPrefs.GetInt("highScore");
-        ((UILabel)highScoreObject.GetComponent(typeof(UILabel))).text = highScore.ToString();
+        highScoreObject.GetComponent<UILabel>().text = highScore.ToString();
     }
     
     public void Update()

@@ -7,7 +7,7 @@ public class SelfEraseSoon : UnityEngine.MonoBehaviour
     /// <summary>
     /// The label is cleared to a single space, not an empty string.
     /// </summary>
-    public void Start() => ((UILabel) gameObject.GetComponent(typeof(UILabel))).text = " ";
+    public void Start() => gameObject.GetComponent<UILabel>().text = " ";
     
     /// <summary>
     /// Must be started as a coroutine; it blanks the label after five seconds.
@@ -15,7 +15,7 @@ public class SelfEraseSoon : UnityEngine.MonoBehaviour
     public IEnumerator EraseSoon()
     {
         yield return new UnityEngine.WaitForSeconds(5f);
-        ((UILabel) gameObject.GetComponent(typeof(UILabel))).text = " ";
+        gameObject.GetComponent<UILabel>().text = " ";
     }
     
     public void Main()

@@ -14,9 +14,9 @@ public class StartMessageBlinking : MonoBehaviour
         Object.Destroy(gameObject, (float) 4);
         while (true)
         {
-            ((UILabel) GetComponent(typeof(UILabel))).text = "BIRDS APPROACHING FROM THE LEFT!";
+            GetComponent<UILabel>().text = "BIRDS APPROACHING FROM THE LEFT!";
             yield return new WaitForSeconds(0.5f);
-            ((UILabel) GetComponent(typeof(UILabel))).text = string.Empty;
+            GetComponent<UILabel>().text = string.Empty;
             // Each blink cycle lasts 0.55 s, about seven cycles before destruction.
             yield return new WaitForSeconds(0.05f);
         }
