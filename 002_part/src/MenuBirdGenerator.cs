@@ -34,13 +34,13 @@ public class MenuBirdGenerator : MonoBehaviour
         {
             // The int overload of Random.Range excludes its maximum, so x is 1 to 3 and the final
             // else is never reached.
-            var x = Mathf.FloorToInt((float) UnityEngine.Random.Range(1, 4));
+            var x = Mathf.FloorToInt(UnityEngine.Random.Range(1, 4));
             if (x == 1) birdClone = (GameObject) Object.Instantiate(birdBlue, new Vector3(0f, 0f, 0f), Quaternion.identity);
             else if (x == 2) birdClone = (GameObject) Object.Instantiate(birdGrey, new Vector3(0f, 0f, 0f), Quaternion.identity);
             else if (x == 3) birdClone = (GameObject) Object.Instantiate(birdYellow, new Vector3(0f, 0f, 0f), Quaternion.identity);
             else birdClone = (GameObject) Object.Instantiate(birdYellow, new Vector3(0f, 0f, 0f), Quaternion.identity);
             // y is 1 to 9, which picks one of nine flight clips.
-            var y = Mathf.FloorToInt((float) UnityEngine.Random.Range(1, 10));
+            var y = Mathf.FloorToInt(UnityEngine.Random.Range(1, 10));
             if (y == 1) birdClone.GetComponent<Animator>().Play("MenuFlight01");
             else if (y == 2) birdClone.GetComponent<Animator>().Play("MenuFlight02");
             else if (y == 3) birdClone.GetComponent<Animator>().Play("MenuFlight03");

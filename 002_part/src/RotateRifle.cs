@@ -11,7 +11,7 @@ public class RotateRifle : MonoBehaviour
     /// <summary>
     /// Turns at 20 degrees per second about Z, one full turn per 18 seconds.
     /// </summary>
-    public void Update() => transform.Rotate(0, 0, (float) (Time.deltaTime * 20));
+    public void Update() => transform.Rotate(0, 0, Time.deltaTime * 20);
     
     public void Main()
     {

@@ -11,7 +11,7 @@ public class StartMessageBlinking : MonoBehaviour
     {
         // Destruction is scheduled first, so the endless loop ends with the object after four
         // seconds.
-        Object.Destroy(gameObject, (float) 4);
+        Object.Destroy(gameObject, 4f);
         while (true)
         {
             GetComponent<UILabel>().text = "BIRDS APPROACHING FROM THE LEFT!";
