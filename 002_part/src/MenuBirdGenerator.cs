@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using Boo.Lang.Runtime;
 using UnityEngine;
 using Object = UnityEngine.Object;
 
@@ -55,7 +54,7 @@ public class MenuBirdGenerator : MonoBehaviour
             // The Model child needs a legacy Animation with a Flap clip, or this throws.
             birdClone.transform.Find("Model").animation["Flap"].speed = 4f;
             // Birds are named bird1, bird2 and so on.
-            birdClone.name = RuntimeServices.op_Addition("bird", i.ToString());
+            birdClone.name = "bird" + i;
             // The float overload of Random.Range includes both ends, so the gap is 1.8 to 5
             // seconds. That averages 3.4 s, about 57 minutes for all 999 birds.
             yield return new WaitForSeconds(UnityEngine.Random.Range(intervalLow, intervalHigh));
