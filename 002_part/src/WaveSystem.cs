@@ -256,9 +256,7 @@ public class WaveSystem : MonoBehaviour {
 	/// </summary>
 	public void AdWatchedCheck() {
 		
-		bool b = true;
-
-		if(adcolonyHolder.GetComponent<AdcolonyInterstitial>().adWatched == b){
+		if(adcolonyHolder.GetComponent<AdcolonyInterstitial>().adWatched){
 			// BulletsAddAni reads bulletsAdded as it starts, so the wave's amount goes back at once.
 			int waveBullets = bulletsAdded;
 			bulletsAdded = 10;
@@ -426,10 +424,8 @@ public class WaveSystem : MonoBehaviour {
 	/// </summary>
 	public IEnumerator GameOverCheck () {
 		
-		bool b = true;
-		
 		bool bossDead = GameObject.Find("ScriptsHolder").GetComponent<DataHolder>().bossDead;
-		if(waveOngoing && (birdsEscaped >= 10 || bossDead == b)){
+		if(waveOngoing && (birdsEscaped >= 10 || bossDead)){
 			waveOngoing = false;
 			yield return new WaitForSeconds(1f);
 			NoBulletGameOver();
@@ -495,7 +491,7 @@ public class WaveSystem : MonoBehaviour {
 		for (int i = 1; i < (birdQuantity+1); i++) {
 			
 				birdClone = Instantiate(birdBlue01, new Vector3(0,0,0), Quaternion.identity) as GameObject;
-				birdClone.GetComponent<Animator>().Play("Flight0"+"1");
+				birdClone.GetComponent<Animator>().Play("Flight01");
 				birdClone.GetComponent<Animator>().speed = 1;
 				// Sets how fast the wings flap. The bird's speed along its path comes from the
 				// Animator speed.
