@@ -31,24 +31,24 @@ public class MenuBirdGenerator : MonoBehaviour
         // i runs from 1 to 999, so at most 999 birds are spawned.
         while (i < birdQuantity)
         {
-            // The int overload of Random.Range excludes its maximum, so x is 1 to 3 and the final
-            // else is never reached.
-            var x = Mathf.FloorToInt(UnityEngine.Random.Range(1, 4));
-            if (x == 1) birdClone = (GameObject) Object.Instantiate(birdBlue, new Vector3(0f, 0f, 0f), Quaternion.identity);
-            else if (x == 2) birdClone = (GameObject) Object.Instantiate(birdGrey, new Vector3(0f, 0f, 0f), Quaternion.identity);
-            else if (x == 3) birdClone = (GameObject) Object.Instantiate(birdYellow, new Vector3(0f, 0f, 0f), Quaternion.identity);
+            // The int overload of Random.Range excludes its maximum, so birdColor is 1 to 3 and the
+            // final else is never reached.
+            var birdColor = Mathf.FloorToInt(UnityEngine.Random.Range(1, 4));
+            if (birdColor == 1) birdClone = (GameObject) Object.Instantiate(birdBlue, new Vector3(0f, 0f, 0f), Quaternion.identity);
+            else if (birdColor == 2) birdClone = (GameObject) Object.Instantiate(birdGrey, new Vector3(0f, 0f, 0f), Quaternion.identity);
+            else if (birdColor == 3) birdClone = (GameObject) Object.Instantiate(birdYellow, new Vector3(0f, 0f, 0f), Quaternion.identity);
             else birdClone = (GameObject) Object.Instantiate(birdYellow, new Vector3(0f, 0f, 0f), Quaternion.identity);
-            // y is 1 to 9, which picks one of nine flight clips.
-            var y = Mathf.FloorToInt(UnityEngine.Random.Range(1, 10));
-            if (y == 1) birdClone.GetComponent<Animator>().Play("MenuFlight01");
-            else if (y == 2) birdClone.GetComponent<Animator>().Play("MenuFlight02");
-            else if (y == 3) birdClone.GetComponent<Animator>().Play("MenuFlight03");
-            else if (y == 4) birdClone.GetComponent<Animator>().Play("MenuFlight04");
-            else if (y == 5) birdClone.GetComponent<Animator>().Play("MenuFlight05");
-            else if (y == 6) birdClone.GetComponent<Animator>().Play("MenuFlight06");
-            else if (y == 7) birdClone.GetComponent<Animator>().Play("MenuFlight07");
-            else if (y == 8) birdClone.GetComponent<Animator>().Play("MenuFlight08");
-            else if (y == 9) birdClone.GetComponent<Animator>().Play("MenuFlight09");
+            // flight is 1 to 9, which picks one of nine flight clips.
+            var flight = Mathf.FloorToInt(UnityEngine.Random.Range(1, 10));
+            if (flight == 1) birdClone.GetComponent<Animator>().Play("MenuFlight01");
+            else if (flight == 2) birdClone.GetComponent<Animator>().Play("MenuFlight02");
+            else if (flight == 3) birdClone.GetComponent<Animator>().Play("MenuFlight03");
+            else if (flight == 4) birdClone.GetComponent<Animator>().Play("MenuFlight04");
+            else if (flight == 5) birdClone.GetComponent<Animator>().Play("MenuFlight05");
+            else if (flight == 6) birdClone.GetComponent<Animator>().Play("MenuFlight06");
+            else if (flight == 7) birdClone.GetComponent<Animator>().Play("MenuFlight07");
+            else if (flight == 8) birdClone.GetComponent<Animator>().Play("MenuFlight08");
+            else if (flight == 9) birdClone.GetComponent<Animator>().Play("MenuFlight09");
             else birdClone.GetComponent<Animator>().Play("MenuFlight09");
             birdClone.GetComponent<Animator>().speed = 1.1f;
             // The Model child needs a legacy Animation with a Flap clip, or this throws.
