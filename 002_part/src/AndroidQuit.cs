@@ -11,8 +11,4 @@ public class AndroidQuit : MonoBehaviour
     }
     
     public void OnClick() => Application.Quit();
-    
-    public void Main()
-    {
-    }
 }

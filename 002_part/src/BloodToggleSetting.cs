@@ -32,8 +32,4 @@ public class BloodToggleSetting : MonoBehaviour
         if (isChecked) PlayerPrefs.SetInt("showBlood", 1);
         else PlayerPrefs.SetInt("showBlood", 0);
     }
-    
-    public void Main()
-    {
-    }
 }

@@ -28,8 +28,4 @@ public class BragProcessingDisplay : MonoBehaviour
         yield return new WaitForSeconds(5f);
         processingTwitter.SetActive(false);
     }
-    
-    public void Main()
-    {
-    }
 }

@@ -28,8 +28,4 @@ public class ContinueWaveButton : MonoBehaviour
         gameObject.GetComponent<WaveSystem>().NoBulletGameOver();
         GameObject.Find("WindowNoBullets").SetActive(false);
     }
-    
-    public void Main()
-    {
-    }
 }

@@ -15,8 +15,4 @@ public class LogoScript : MonoBehaviour
     public void Update()
     {
     }
-    
-    public void Main()
-    {
-    }
 }

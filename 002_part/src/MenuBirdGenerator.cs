@@ -61,8 +61,4 @@ public class MenuBirdGenerator : MonoBehaviour
             i++;
         }
     }
-    
-    public void Main()
-    {
-    }
 }

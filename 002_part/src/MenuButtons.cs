@@ -52,8 +52,4 @@ public class MenuButtons : MonoBehaviour
     public void LavaButton() => Application.OpenURL("market://details?id=com.weltefen.dontstepthelava");
     
     public void SoccerButton() => Application.OpenURL("market://details?id=com.weltefen.soccer.striker.goal");
-    
-    public void Main()
-    {
-    }
 }

@@ -12,8 +12,4 @@ public class RotateRifle : MonoBehaviour
     /// Turns at 20 degrees per second about Z, one full turn per 18 seconds.
     /// </summary>
     public void Update() => transform.Rotate(0, 0, Time.deltaTime * 20);
-    
-    public void Main()
-    {
-    }
 }

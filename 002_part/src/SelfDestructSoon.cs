@@ -11,8 +11,4 @@ public class SelfDestructSoon : MonoBehaviour
         yield return new WaitForSeconds(6f);
         gameObject.SetActive(false);
     }
-    
-    public void Main()
-    {
-    }
 }

@@ -17,8 +17,4 @@ public class SelfEraseSoon : UnityEngine.MonoBehaviour
         yield return new UnityEngine.WaitForSeconds(5f);
         gameObject.GetComponent<UILabel>().text = " ";
     }
-    
-    public void Main()
-    {
-    }
 }

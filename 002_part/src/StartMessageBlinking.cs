@@ -20,8 +20,4 @@ public class StartMessageBlinking : MonoBehaviour
             yield return new WaitForSeconds(0.05f);
         }
     }
-    
-    public void Main()
-    {
-    }
 }
