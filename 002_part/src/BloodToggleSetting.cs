@@ -5,11 +5,9 @@ using UnityEngine;
 public class BloodToggleSetting : MonoBehaviour
 {
     private int showBlood;
-    private bool atStart;
+    private bool atStart = true;
     
     public GameObject checkboxObject;
-    
-    public BloodToggleSetting() => atStart = true;
     
     public void Start()
     {
