@@ -266,7 +266,7 @@ public class WaveSystem : MonoBehaviour {
 			WindowNoBullets.SetActive(false);
 			// If the wave-cleared window is open, the next wave is started as if Continue had been
 			// pressed.
-			if(WindowWaveOver.activeSelf){StartCoroutine(ContinueWavePressed()); waveOngoing = true;}
+			if(WindowWaveOver.activeSelf)StartCoroutine(ContinueWavePressed());
 			// Sets time back to normal after the pause from BulletsCal. Otherwise every
 			// WaitForSeconds in this class would stay frozen.
 			Time.timeScale = 1;
