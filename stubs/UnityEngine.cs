@@ -227,11 +227,13 @@ namespace UnityEngine
         public AudioClip clip;
         public float pitch = 1;
 
-        public bool isPlaying { get; private set; }
+        public void Play()
+        {
+        }
 
-        public void Play() => isPlaying = true;
-
-        public void Pause() => isPlaying = false;
+        public void Pause()
+        {
+        }
 
         /// <summary>
         /// The clips that PlayOneShot was given, in order, in place of playing them.
@@ -287,8 +289,6 @@ namespace UnityEngine
         public static float timeScale = 1;
 
         public static float deltaTime { get; internal set; }
-
-        public static float time => (float) Engine.now;
     }
 
     public enum KeyCode
